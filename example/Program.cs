@@ -1,5 +1,5 @@
 // Does the engine's part for one bowl: puts it in the scene, feeds it each frame's tilt and keys, tells
-// it what fell into it, loads the scene again and has it draw its HUD.
+// it what fell into it, loads the scene again, has it draw its HUD and tells it the app quits at the end.
 // dotnet run --project example -- <Destroyer|bowl> <width> <height>, then lines on standard input:
 // "<tilt> <keys>" for a frame of 0.02 s, "hit <name>" or "round".
 using System;
@@ -33,6 +33,7 @@ while ((line = Console.ReadLine()) != null)
 	Console.WriteLine("x " + script.transform.position.x.ToString(CultureInfo.InvariantCulture));
 	script.SendMessage("OnGUI");
 }
+script.SendMessage("OnApplicationQuit");
 
 // The scene as it loads: a bowl at x = 8, inside every device's limits, with its script started.
 static MonoBehaviour NewBowl(string scriptName)

@@ -20,6 +20,11 @@ public float speed = 10.0f;
 		// zero.
 		Highscore ();
 	}
+	// Banks this round's score too when the app quits without loading the scene again.
+	void OnApplicationQuit ()
+	{
+		Highscore ();
+	}
 	
 	// Update is called once per frame
 	void Update () 
